@@ -1,0 +1,139 @@
+using System.Collections.ObjectModel;
+using System.Globalization;
+using WAIASApplicationLibrary;
+using WAIASUIFramework;
+using ObbeBex;
+using LorvaNia.Utilities;
+
+namespace LorvaNia.ViewModels
+{
+    /// <summary>
+    /// Owns the tab list, adding the PLC manager tab only when it is installed, and tracks per-tab
+    /// dirty flags from mediator messages.
+    /// </summary>
+    public class MainViewModel : ViewModelBase
+    {
+        /// <summary>
+        /// These token numbers must match the ones in PlcManagerConfigViewModel, which posts 102
+        /// and 105 and listens on 103 and 106.
+        /// </summary>
+        private const int SaveAppSettingsMessageToken = 101;
+        private const int SavePlcConfigMessageToken = 102;
+        private const int LanguageChangedMessageToken = 103;
+        private const int SaveAppSettingsEndedMessageToken = 104;
+        private const int SavePlcConfigEndedMessageToken = 105;
+
+        public ObservableCollection<TabItem> TabCollection
+        {
+            get { return _tabCollection; }
+            set { _tabCollection = value; OnPropertyChanged("TabCollection"); }
+        }
+
+        public int SelectedTabIndex
+        {
+            get { return _selectedTabIndex; }
+            set
+            {
+                if (value != _selectedTabIndex)
+                {
+                    _selectedTabIndex = value;
+                    OnPropertyChanged("SelectedTabIndex");
+                }
+            }
+        }
+
+        public bool IsPlcTabDirty { get; set; }
+        public bool IsSettingsTabDirty { get; set; }
+        public bool IsPlcManagerInstalled { get; set; }
+
+        public CultureInfo CurrentCulture { get; set; }
+        public string Title { get; set; }
+        public string ApplicationSettingsTitle { get; set; }
+        public string PlcManagerConfigTitle { get; set; }
+        
+        private ObservableCollection<TabItem> _tabCollection = new ObservableCollection<TabItem>();
+        private int _selectedTabIndex;
+
+        public MainViewModel()
+            : base(AsMediator.Instance)
+        {
+            // Only 103, 101 and 102 are registered, so the 104 and 105 branches below are reached
+            // only if those tokens are delivered without registration.
+            MediatorRegister(LanguageChangedMessageToken);
+            MediatorRegister(SaveAppSettingsMessageToken);
+            MediatorRegister(SavePlcConfigMessageToken);
+
+            var currentLanguageCode = Utility.GetLanguageCode();
+            CurrentCulture = new CultureInfo(currentLanguageCode);
+
+            // Strings load before the tabs are built because the tab names are read from
+            // ApplicationSettingsTitle and PlcManagerConfigTitle.
+            LoadStrings();
+
+            IsPlcManagerInstalled = AppSettingsHelper.IsPlcManagerInstalled(false);
+
+            TabCollection.Add(new TabItem { TabName = ApplicationSettingsTitle, TabContent = new ApplicationSettingsViewModel() });
+            if (IsPlcManagerInstalled)
+            {
+                TabCollection.Add(new TabItem { TabName = PlcManagerConfigTitle, TabContent = new PlcManagerConfigViewModel() });
+            }
+
+            SelectedTabIndex = 0;
+            IsSettingsTabDirty = false;
+            IsPlcTabDirty = false;
+        }
+
+        private void LoadStrings()
+        {
+            if (CurrentCulture == null) { return; }
+
+            Title = StringsHelper.LoadLocalizedString("SOLLETIXInLine_SystemConfig", CurrentCulture);
+            ApplicationSettingsTitle = StringsHelper.LoadLocalizedString("SOLLETIXInLine_AppSettings", CurrentCulture);
+            PlcManagerConfigTitle = StringsHelper.LoadLocalizedString("SOLLETIXInLine_PlcMgrConfig", CurrentCulture);
+
+            OnPropertyChanged("Title");
+            OnPropertyChanged("ApplicationSettingsTitle");
+            OnPropertyChanged("PlcManagerConfigTitle");
+
+            // Tab names are refreshed only when both tabs exist; with just the settings tab, a
+            // language change leaves its name in the old language.
+            if (TabCollection.Count == 2)
+            {
+                TabCollection[0].TabName = ApplicationSettingsTitle;
+                TabCollection[1].TabName = PlcManagerConfigTitle;
+            }
+        }
+
+        /// <summary>
+        /// Save messages mark a tab dirty and the matching "ended" messages clear it again.
+        /// </summary>
+        protected override void OnMediatorMessageReceived(MediatorMessage message)
+        {
+            if (message.MessageID == LanguageChangedMessageToken)
+            {
+                var culture = message.MessageContents as CultureInfo;
+                if (culture != null)
+                {
+                    CurrentCulture = culture;
+                    LoadStrings();
+                }
+            }
+            else if (message.MessageID == SaveAppSettingsMessageToken)
+            {
+                IsSettingsTabDirty = true;
+            }
+            else if (message.MessageID == SavePlcConfigMessageToken)
+            {
+                IsPlcTabDirty = true;
+            }
+            else if (message.MessageID == SaveAppSettingsEndedMessageToken)
+            {
+                IsSettingsTabDirty = false;
+            }
+            else if (message.MessageID == SavePlcConfigEndedMessageToken)
+            {
+                IsPlcTabDirty = false;
+            }
+        }
+    }
+}
