@@ -23,8 +23,7 @@ namespace MILEDEXAnalyze
         private static AppDomain _domain = null;
 
         /// <summary>
-        /// Static and never cleared, so a second call to Process in the same domain adds the ids
-        /// again. GetEventId returns the first match, so earlier entries win.
+        /// Cleared each time the ids are loaded. GetEventId returns the first match.
         /// </summary>
         private static CustomMessageIDConstantCollection _eventIds = new CustomMessageIDConstantCollection();
         private static string _errorDescription = "";
@@ -195,6 +194,7 @@ private static bool LoadEventMessageIds()
 	 types = _customMessageAssembly.GetTypes();
 	 CustomMessageIDConstant cid=null;
 	 FieldInfo[] fi=null;
+	 _eventIds.Clear();
 	 for (int i=0;i<types.Length;i++)
 	 {	
 		 if (types[i].Name.IndexOf("ASCustomEventMessageType") > -1)

@@ -57,8 +57,8 @@ namespace DCSUIComponent
             {
                 // copy all properties
                 this.Id          = item.Id;
-                // UIData is not copied, so the copy has no Data link until one is assigned.
                 this.Name        = item.Name;
+                this.UIData      = item.UIData;
                 this.TabId       = item.TabId;
                 this.OriginX     = item.OriginX;
                 this.OriginY     = item.OriginY;
@@ -483,23 +483,11 @@ namespace DCSUIComponent
             xattr.Value = TextColor;
             xnode.Attributes.Append(xattr);
 
-            // export / import connection UI data
-            if (UIData == null)
+            // export connection UI data, only when one is linked
+            if (UIData != null)
             {
-                // create and export a new instance of the item
-                // this will create an empty (i.e. default) entry
-                dcsdata = new DCSUIData();
-            }
-            else
-            {
-                // export existing data
                 dcsdata = this.UIData;
-            }
-            // A Data child is always emitted. When no UIData is linked, a freshly constructed
-            // default instance stands in for it.
-            xchild = dcsdata.ExportXML(doc);
-            if (xchild != null)
-            {
+                xchild = dcsdata.ExportXML(doc);
                 xnode.AppendChild(xchild);
             }
 

@@ -200,7 +200,7 @@ namespace DCSUIComponent
             for (int i = 0; i < node.Attributes.Count; i++)
             {
                 attrb = node.Attributes[i];
-                if (attrb.Name == "Id")
+                if (attrb.Name == "ItemId")
                 {
                     found_id = true;
                     guid_str = attrb.Value;
@@ -388,7 +388,10 @@ namespace DCSUIComponent
             this.HasTag = ImportExportHelper.ConvertToBool(hastag_str, ref conv_err);
 
 
-            this.ImportXmlExtension(node, ref errdesc);
+            if (!this.ImportXmlExtension(node, ref errdesc))
+            {
+                return false;
+            }
 
             // Only the first child node is examined, so a Data element must come first. When no
             // Data child is found, the current UIData is kept.
@@ -485,23 +488,10 @@ namespace DCSUIComponent
             // Subclass attributes are written after all base attributes.
             this.ExportXmlExtension(doc, node);
 
-            DCSUIData uidata = null;
-
-            // A Data child is always written, using an empty DCSUIData when UIData is null. UIData
-            // itself is not assigned.
-            if (this.UIData == null)
+            // A Data child is written only when UIData is set.
+            if (this.UIData != null)
             {
-                uidata = new DCSUIData();
-            }
-            else
-            {
-                uidata = this.UIData;
-            }
-
-            var uidataNode = uidata.ExportXML(doc);
-            if (uidataNode != null)
-            {
-                node.AppendChild(uidataNode);
+                node.AppendChild(this.UIData.ExportXML(doc));
             }
 
             return node;

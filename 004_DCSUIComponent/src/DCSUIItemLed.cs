@@ -71,8 +71,8 @@ namespace DCSUIComponent
         }
 
         /// <summary>
-        /// A missing or empty OnColor or OffColor falls back to the constructor defaults. This hook
-        /// never fails.
+        /// A missing or empty OnColor or OffColor falls back to the constructor defaults. A bad Id
+        /// fails the import.
         /// </summary>
         protected override bool ImportXmlExtension(XmlNode node,
             ref String errdesc)
@@ -81,10 +81,20 @@ namespace DCSUIComponent
 
             String onColor = "";
             String offColor = "";
+            bool conv_err = false;
 
             for (int i = 0; i < node.Attributes.Count; i++)
             {
                 attrb = node.Attributes[i];
+                if (attrb.Name == "Id")
+                {
+                    this.Id = ImportExportHelper.ConvertToGuid(attrb.Value, ref conv_err);
+                    if (conv_err)
+                    {
+                        errdesc = "(DCSUIItemLed) Bad / invalid value for Id : " + node.Name;
+                        return false;
+                    }
+                }
                 if (attrb.Name == "OnColor")
                 {
                     onColor = attrb.Value;

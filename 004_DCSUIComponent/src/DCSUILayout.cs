@@ -244,8 +244,6 @@ namespace DCSUIComponent {
 
             this.CreatedBy = sfromXml_CreatedBy;
 
-            // An unparsable date does not fail here, because ConverToDateTime never sets the error
-            // flag; the value becomes 1 January 2000 instead.
             this.CreatedOn = ImportExportHelper.ConverToDateTime(sfromXml_CreatedOn, ref trash);
             if (trash) {
                 errdesc = "(DCSUILayout) Bad / invalid value for CreatedOn : " + node.Name;

@@ -45,7 +45,7 @@ namespace DCSUIComponent {
 
         /// <summary>
         /// Shallow copy: the five lists are new but share their element objects with the source
-        /// tab. LayoutName is not copied, so the copy has it null.
+        /// tab.
         /// </summary>
         public DCSUITab(DCSUITab tab) {
             if (tab != null) {
@@ -55,6 +55,7 @@ namespace DCSUIComponent {
                 this.TabIndex = tab.TabIndex;
                 this.DisplayName = tab.DisplayName;
                 this.LayoutId = tab.LayoutId;
+                this.LayoutName = tab.LayoutName;
                 this.BackgroundImageFile = tab.BackgroundImageFile;
 
                 if (tab.Items.Count > 0) {

@@ -65,13 +65,13 @@ namespace DCSUIComponent {
         }
 
         /// <summary>
-        /// Never reports an error: text that is not a valid Int64 silently becomes 1 January 2000.
+        /// Text that is not a valid Int64 sets err and gives 1 January 2000.
         /// </summary>
         public static DateTime ConverToDateTime(string value, ref bool err) {
             long _value = 0;
             err = false;
             if (!Int64.TryParse(value, out _value)) {
-                err = false;
+                err = true;
                 return new DateTime(2000,1,1);
             }
             return DateTime.FromBinary(_value);

@@ -1,0 +1,26 @@
+using System;
+
+namespace Examples
+{
+    /// <summary>
+    /// Runs one example by name: mono Examples.exe NAME ARGS.
+    /// </summary>
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.WriteLine("usage: Examples.exe layout FILE | analyze CUSTOMDIR FOUNDATIONDIR");
+                return 2;
+            }
+            switch (args[0])
+            {
+                case "layout": return LayoutExample.Run(args[1]);
+                case "analyze": return AnalyzeExample.Run(args[1], args[2]);
+            }
+            Console.WriteLine("unknown example: " + args[0]);
+            return 2;
+        }
+    }
+}
