@@ -11,13 +11,14 @@ namespace Examples
         {
             if (args.Length < 1)
             {
-                Console.WriteLine("usage: Examples.exe layout FILE | analyze CUSTOMDIR FOUNDATIONDIR");
+                Console.WriteLine("usage: Examples.exe layout FILE | analyze CUSTOMDIR FOUNDATIONDIR | strings KEY");
                 return 2;
             }
             switch (args[0])
             {
                 case "layout": return LayoutExample.Run(args[1]);
                 case "analyze": return AnalyzeExample.Run(args[1], args[2]);
+                case "strings": return StringsExample.Run(args[1]);
             }
             Console.WriteLine("unknown example: " + args[0]);
             return 2;
