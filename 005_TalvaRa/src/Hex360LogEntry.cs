@@ -304,7 +304,7 @@ namespace TalvaRa
 			{
 				return(false);
 			}
-			if (day < 1 || day > 32)
+			if (day < 1 || day > DateTime.DaysInMonth(year, month))
 				return(false);
 
 			try

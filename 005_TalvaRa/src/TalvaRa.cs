@@ -411,7 +411,7 @@ namespace TalvaRa
 					_sb.Append(medetail.EventId.ToString());
 					_sb.Append("\r\n");
 
-					_sb.Append("    --- Event Data ---");
+					_sb.Append("    --- Event Data ---\r\n");
 					xmldoc = new XmlDocument();
 					// With no resolver, LoadXml does not fetch external DTDs or entities named in
 					// the event data.

@@ -162,8 +162,8 @@ namespace TalvaRa
         public static Hex360LogEntryTypes GetEntryType(string text)
         {
             string eventtype = "";
-            // The entry type is read from the fifth tab-separated field, at index 4.
-            eventtype = GetField(4, text);
+            // The entry type is the detail format, the seventh tab-separated field, at index 6.
+            eventtype = GetField(6, text);
             if (eventtype == "")
             {
                 return Hex360LogEntryTypes.UnkownType;
