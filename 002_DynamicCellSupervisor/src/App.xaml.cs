@@ -1,11 +1,10 @@
 using System;
 using System.Windows;
-using ASWpfAppNavigator;
+using WAIASUIFramework;
 using DynamicCellSupervisor.ApplicationSettings;
 using DynamicCellSupervisor.Properties;
-using DALNEZOApplicationLibrary;
-using DALNEZOConfiguration;
-using DALNEZOEventBusFoundation.Busses.Base;
+using WAIASApplicationLibrary;
+using WAIASConfiguration;
 
 namespace DynamicCellSupervisor
 {

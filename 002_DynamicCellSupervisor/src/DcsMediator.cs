@@ -1,4 +1,4 @@
-using ASWpfAppNavigator;
+using WAIASUIFramework;
 
 namespace DynamicCellSupervisor
 {

@@ -118,14 +118,18 @@ namespace LorvaNia
             // data source
             if (UseIPAddress)
             {
-                // This also replaces _dataSource as a side effect. The backslash is always added,
-                // so an empty instance gives "host\".
-                _dataSource = _ipAddress + "\\" + _instanceName;
+                // This also replaces _dataSource as a side effect.
+                _dataSource = _ipAddress;
             }
             else
             {
-                // For example, "SQL01" with instance "MAIN" gives "SQL01\MAIN".
-                _dataSource = _serverName + "\\" + _instanceName;
+                // For example, "SQL01" with instance "MAIN" gives "SQL01\MAIN", and with no
+                // instance just "SQL01".
+                _dataSource = _serverName;
+            }
+            if (!string.IsNullOrEmpty(_instanceName))
+            {
+                _dataSource += "\\" + _instanceName;
             }
             connectionString.DataSource = _dataSource;
 

@@ -7,7 +7,7 @@ namespace DynamicCellSupervisor.ApplicationSettings
     using System.Globalization;
     using System.Windows;
 
-    using ASWpfAppNavigator;
+    using WAIASUIFramework;
     using BellaTia;
 
     /// <summary>

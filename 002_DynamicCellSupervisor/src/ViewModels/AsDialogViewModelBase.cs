@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using ASWpfAppNavigator;
+using WAIASUIFramework;
 
 namespace DynamicCellSupervisor.ViewModels
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Threading;
-using ASWpfAppNavigator;
+using WAIASUIFramework;
 using WAIASDCSUIManager;
 
 namespace DynamicCellSupervisor.ViewModels

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Threading;
-using ASWpfAppNavigator;
+using WAIASUIFramework;
 using DCSUIComponent;
 using WAIASDCSUIManager;
 

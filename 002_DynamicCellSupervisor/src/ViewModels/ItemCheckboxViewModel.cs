@@ -1,4 +1,4 @@
-using ASWpfAppNavigator;
+using WAIASUIFramework;
 using DCSUIComponent;
 
 namespace DynamicCellSupervisor.ViewModels

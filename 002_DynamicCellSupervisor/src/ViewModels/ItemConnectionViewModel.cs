@@ -6,7 +6,7 @@ namespace DynamicCellSupervisor.ViewModels
     /// View model for a connection indicator placed on the cell screen; the state string drives
     /// four mutually exclusive status flags.
     /// </summary>
-    public class ItemConnectionViewModel : ASWpfAppNavigator.ViewModelBase
+    public class ItemConnectionViewModel : WAIASUIFramework.ViewModelBase
     {
         private string _componentName;
         private string _componentState;

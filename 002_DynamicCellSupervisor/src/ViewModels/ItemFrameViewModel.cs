@@ -5,7 +5,7 @@ namespace DynamicCellSupervisor.ViewModels
     /// <summary>
     /// View model for a rectangular frame placed on the screen at a given origin and size.
     /// </summary>
-    public class ItemFrameViewModel : ASWpfAppNavigator.ViewModelBase
+    public class ItemFrameViewModel : WAIASUIFramework.ViewModelBase
     {
         private bool _visible;
         private string _colorCode;
@@ -19,15 +19,13 @@ namespace DynamicCellSupervisor.ViewModels
             Name = "ItemFrame";
         }
 
-        /// <summary>
-        /// Only position and size come from the item. Visible stays false and ColorCode stays null,
-        /// so the caller sets them after construction.
-        /// </summary>
         public ItemFrameViewModel(DCSUIFrame item)
         {
             Name = "ItemFrame";
             if(item != null)
             {
+                Visible = item.Visible;
+                ColorCode = item.Color;
                 OriginX = item.OriginX;
                 OriginY = item.OriginY;
                 Width = item.Width;

@@ -8,7 +8,7 @@ namespace DynamicCellSupervisor.ViewModels
     /// <summary>
     /// View model for a picture whose bytes are held as a Base64 string.
     /// </summary>
-    public class ItemImageViewModel : ASWpfAppNavigator.ViewModelBase
+    public class ItemImageViewModel : WAIASUIFramework.ViewModelBase
     {
         private int _originX;
         private int _originY;

@@ -5,7 +5,7 @@ namespace DynamicCellSupervisor.ViewModels
     /// <summary>
     /// View model for a fixed text label with position, colour and font styling.
     /// </summary>
-    public class ItemLabelViewModel : ASWpfAppNavigator.ViewModelBase
+    public class ItemLabelViewModel : WAIASUIFramework.ViewModelBase
     {
         private string _displayName;
         private int _originX;

@@ -6,7 +6,7 @@ namespace DynamicCellSupervisor.ViewModels
     /// View model for a coloured status lamp: Status picks either the on colour or the off colour
     /// and maps it to a circle image.
     /// </summary>
-    public class ItemLedViewModel : ASWpfAppNavigator.ViewModelBase
+    public class ItemLedViewModel : WAIASUIFramework.ViewModelBase
     {
         private string _displayName;
         /// <summary>

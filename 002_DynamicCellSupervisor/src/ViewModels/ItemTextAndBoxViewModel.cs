@@ -6,7 +6,7 @@ namespace DynamicCellSupervisor.ViewModels
     /// View model for an editable value field with an optional caption, size, orientation and font
     /// styling.
     /// </summary>
-    public class ItemTextAndBoxViewModel : ASWpfAppNavigator.ViewModelBase
+    public class ItemTextAndBoxViewModel : WAIASUIFramework.ViewModelBase
     {
         private string _itemName;
         private string _itemValue;
@@ -59,11 +59,9 @@ namespace DynamicCellSupervisor.ViewModels
                 // The field is enabled only when the item is editable. The default constructor
                 // enables it with IsEditable false.
                 IsEnabled = IsEditable;
-                // Orientation.None means no caption tag. Any other direction shows one.
-                HasTag = item.TextDirection != DCSUIComponent.Orientation.None;
-                // Horizontal on the item sets IsVertical to true, so the Orientation string below
-                // reads "Vertical". A Vertical item gives "Horizontal".
-                IsVertical = item.TextDirection == DCSUIComponent.Orientation.Horizontal;
+                // Orientation.NoTag means no caption tag. Any other direction shows one.
+                HasTag = item.TextDirection != DCSUIComponent.Orientation.NoTag;
+                IsVertical = item.TextDirection == DCSUIComponent.Orientation.Vertical;
             }
         }
 

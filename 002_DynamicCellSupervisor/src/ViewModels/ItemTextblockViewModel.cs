@@ -1,4 +1,4 @@
-using ASWpfAppNavigator;
+using WAIASUIFramework;
 using DCSUIComponent;
 
 namespace DynamicCellSupervisor.ViewModels
@@ -7,7 +7,7 @@ namespace DynamicCellSupervisor.ViewModels
     /// View model for read-only text built from a text box item; only the caption and its styling
     /// are used.
     /// </summary>
-    public class ItemTextblockViewModel : ASWpfAppNavigator.ViewModelBase
+    public class ItemTextblockViewModel : WAIASUIFramework.ViewModelBase
     {
         private string _displayName;
         private int _originX;

@@ -1,6 +1,5 @@
 using System.Globalization;
-using ASWpfAppNavigator;
-using DynamicCellSupervisor.Models;
+using WAIASUIFramework;
 
 namespace DynamicCellSupervisor.ViewModels
 {

@@ -8,7 +8,6 @@ using System.Linq;
 using WAIASApplicationLibrary;
 using WAIASConfiguration;
 using WAIASDataServiceLibrary;
-using WAIASEventBusFoundation;
 using WAIASUIFramework;
 using ObbeBex;
 
@@ -49,7 +48,7 @@ namespace LorvaNia.ViewModels
         public AdapterInformation CurrentAdapter
         {
             get { return _currentAdapter; }
-            set { _currentAdapter = value; OnPropertyChanged("CurrentAdapater"); }
+            set { _currentAdapter = value; OnPropertyChanged("CurrentAdapter"); }
         }
 
         public bool MultipleEventBus
@@ -212,6 +211,7 @@ namespace LorvaNia.ViewModels
             CurrentCulture = new CultureInfo(langCode); 
             LoadStrings();
             InitializeEventBusSection();
+            InitializeLicensingOptionsSection();
             InitializeDataStorageSection();
         }
 
@@ -378,10 +378,6 @@ namespace LorvaNia.ViewModels
             return WAIASXMLHelper.Save<WCFServiceInfoCollection>(WcfServices, WcfFilePath);
         }
 
-        /// <summary>
-        /// Not called from the constructor, so LocalLicense and LocalLicenseServerSpec keep their
-        /// defaults unless this is invoked.
-        /// </summary>
         private void InitializeLicensingOptionsSection()
         {
             bool useLocal = false;
@@ -503,7 +499,7 @@ namespace LorvaNia.ViewModels
             LoadStrings();
             Utility.SetLanguageCode(vmSelected.LanguageCode);
 
-            PostMediatorMessage(MessageTypes.ApplicationLanguageChanged, CurrentCulture);
+            PostMediatorMessage(MediatorMessages.LanguageChanged, CurrentCulture);
         }
 
         private bool SaveInlineSettings(bool isDatabaseUsed)
@@ -578,17 +574,18 @@ namespace LorvaNia.ViewModels
             bool ret1 = SaveEventBusConfiguration();
             bool ret2 = SaveWCFConfiguration();
             // SaveInlineSettings always records the database as unused here.
+            bool ret3 = LicenseOptionsHelper.SetLicenseServerOptions(LocalLicense, LocalLicenseServerSpec);
             bool ret4 = SaveInlineSettings(false);
 
             string title = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBAttention", CurrentCulture);
             string message = StringsHelper.LoadLocalizedString("SOLLETIXInLine_Msg_SaveAppSettingsFailed", CurrentCulture);
-            if (ret1 && ret2 && ret4) 
+            if (ret1 && ret2 && ret3 && ret4) 
             {
                 message = StringsHelper.LoadLocalizedString("SOLLETIXInLine_Msg_SaveAppSettingsSuccess", CurrentCulture);
             }
 
             // The saved message is posted even when one of the writes failed.
-            PostMediatorMessage(MessageTypes.ApplicationSettingsSaved, null);
+            PostMediatorMessage(MediatorMessages.ApplicationSettingsSaved, null);
             DialogService.ShowMessageBox(title, message, MessageBoxButtonsType.OK, MessageBoxIconType.Information);
         }
         #endregion Public Functions
@@ -610,7 +607,7 @@ namespace LorvaNia.ViewModels
                 allFields.Add(field);
             }
             bool ret = ConfigDataServices.SaveConfigToXML("PLCMANAGER", allFields, "");
-            if (ret) PostMediatorMessage(MessageTypes.NotificationColorChanged, null);
+            if (ret) PostMediatorMessage(MediatorMessages.ReLoadPlcManagerConfiguration, null);
             return ret;
         }
 

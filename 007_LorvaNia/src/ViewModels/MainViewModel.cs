@@ -57,11 +57,11 @@ namespace LorvaNia.ViewModels
         public MainViewModel()
             : base(AsMediator.Instance)
         {
-            // Only 103, 101 and 102 are registered, so the 104 and 105 branches below are reached
-            // only if those tokens are delivered without registration.
             MediatorRegister(LanguageChangedMessageToken);
             MediatorRegister(SaveAppSettingsMessageToken);
             MediatorRegister(SavePlcConfigMessageToken);
+            MediatorRegister(SaveAppSettingsEndedMessageToken);
+            MediatorRegister(SavePlcConfigEndedMessageToken);
 
             var currentLanguageCode = Utility.GetLanguageCode();
             CurrentCulture = new CultureInfo(currentLanguageCode);
@@ -95,11 +95,13 @@ namespace LorvaNia.ViewModels
             OnPropertyChanged("ApplicationSettingsTitle");
             OnPropertyChanged("PlcManagerConfigTitle");
 
-            // Tab names are refreshed only when both tabs exist; with just the settings tab, a
-            // language change leaves its name in the old language.
-            if (TabCollection.Count == 2)
+            // Each tab that exists is renamed in the new language.
+            if (TabCollection.Count > 0)
             {
                 TabCollection[0].TabName = ApplicationSettingsTitle;
+            }
+            if (TabCollection.Count > 1)
+            {
                 TabCollection[1].TabName = PlcManagerConfigTitle;
             }
         }

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using WAIASApplicationLibrary;
 using WAIASDataServiceLibrary;
-using WAIASEventBusFoundation;
 using WAIASUIFramework;
 using ObbeBex;
 using LorvaNia.Utilities;
@@ -111,7 +110,8 @@ namespace LorvaNia.ViewModels
         }
 
         /// <summary>
-        /// Any index other than 0, including -1 from a failed lookup, sets ItemValue to "False".
+        /// For a boolean item, any index other than 0, including -1 from a failed lookup, sets
+        /// ItemValue to "False"; an item with its own options takes the chosen option's text.
         /// </summary>
         public int SelectedIndex 
         {
@@ -121,9 +121,15 @@ namespace LorvaNia.ViewModels
                 _selectedIndex = value;
                 OnPropertyChanged("SelectedIndex");
 
-                // The value is forced to "True" or "False" even when the options list belongs to a
-                // non-boolean item.
-                ItemValue = _selectedIndex == 0 ? "True" : "False";
+                if (_valueType != null && _valueType.ToLower() != "boolean" &&
+                    _selectedIndex >= 0 && _selectedIndex < ValueOptions.Count)
+                {
+                    ItemValue = ValueOptions[_selectedIndex];
+                }
+                else
+                {
+                    ItemValue = _selectedIndex == 0 ? "True" : "False";
+                }
             }
         }
 
@@ -621,13 +627,13 @@ namespace LorvaNia.ViewModels
             {
                 // let main view model know that user saved plc mgr
                 PostMediatorMessage(SavePlcConfigEndedMessageToken, null);
-                DialogService.ShowMessageBox(mbTitle, message, MessageBoxButtonsType.Ok, MessageBoxIconType.Information);
+                DialogService.ShowMessageBox(mbTitle, message, MessageBoxButtonsType.OK, MessageBoxIconType.Information);
                 return;
             }
 
             mbTitle = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBError", CurrentCulture);
             message = StringsHelper.LoadLocalizedString("SOLLETIXInLine_SaveConfigFailed", CurrentCulture);
-            DialogService.ShowMessageBox(mbTitle, message, MessageBoxButtonsType.Ok, MessageBoxIconType.Error);
+            DialogService.ShowMessageBox(mbTitle, message, MessageBoxButtonsType.OK, MessageBoxIconType.Error);
         }
 
         // create new item in list
@@ -695,7 +701,7 @@ namespace LorvaNia.ViewModels
         {
             var title = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBWarning", CurrentCulture);
             var message = string.Format(StringsHelper.LoadLocalizedString("SOLLETIXInLine_NameUsed", CurrentCulture), name);
-            DialogService.ShowMessageBox(title, message, MessageBoxButtonsType.Ok, MessageBoxIconType.Information);
+            DialogService.ShowMessageBox(title, message, MessageBoxButtonsType.OK, MessageBoxIconType.Information);
         }
     }
 }
