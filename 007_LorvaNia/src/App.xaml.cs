@@ -20,7 +20,9 @@ namespace LorvaNia
         private void ApplicationStartup(object i_Sender, StartupEventArgs i_E)
         {
             AsMediator.Instance.Start();
-            
+            // The language saved with the app settings is the one the screens start in.
+            Utility.SetLanguageCode(AppSettingsHelper.GetAppSettings("", "LanguageCode"));
+
 
             if (AppSettingsHelper.IsPlcManagerInstalled(false))
             {
