@@ -160,5 +160,27 @@ namespace Tests
             Assert.True(frame.Visible);
             Assert.Equal("#FF808080", frame.ColorCode);
         }
+
+        [Fact]
+        public void RunningTabRefreshesItemsByName()
+        {
+            DCSUITab tab = LayoutTests.Sample().Tabs[0];
+            tab.Items.Add(new DCSUIItemTextBox { Name = "Load", DisplayName = "Load", ItemValue = "0", IsEditable = false });
+            DefaultViewModel vm = new DefaultViewModel(new WAIASDCSUIManager.DCSUIManager(new DCSUILayout(), "127.0.0.1", 1), tab);
+            tab.Items[0].ItemValue = "TRUE";
+            tab.Items[1].ItemValue = "999";
+            tab.Items[3].ItemValue = "75";
+            tab.Connections[0].ConnectionState = "Error";
+            vm.StartTimer();
+            Pump(700);
+            Assert.False(vm.ViewModelItemLeds[0].Status);
+            vm.IsStateMachineStarted = true;
+            vm.StartTimer();
+            Pump(700);
+            Assert.True(vm.ViewModelItemLeds[0].Status);
+            Assert.Equal("75", vm.ViewModelItemTextAndBoxs.Single().ItemValue);
+            Assert.Equal("100", vm.ViewModelItemEditableTextAndBoxs.Single().ItemValue);
+            Assert.True(vm.ViewModelItemConnections[0].IsError);
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace DCSUIComponent {
 
         /// <summary>
         /// DisplayName starts equal to the name. The parameterless constructor leaves DisplayName
-        /// null, and LayoutName is null in every constructor.
+        /// null, and LayoutName is null in every constructor but the copy constructor.
         /// </summary>
         public DCSUITab(string name) {
             this.Id = Guid.NewGuid();
