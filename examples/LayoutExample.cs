@@ -28,7 +28,7 @@ namespace Examples
                 foreach (DCSUIFrame frame in tab.Frames)
                     Console.WriteLine("  frame " + frame.Name);
                 foreach (DCSUIImage image in tab.Images)
-                    Console.WriteLine("  image " + image.Name + " " + image.ImageSource);
+                    Console.WriteLine("  image " + image.Name + " " + image.Width + "x" + image.Height);
                 foreach (DCSUIConnection connection in tab.Connections)
                     Console.WriteLine("  connection " + connection.Name + " " + connection.ComponentName + " " + connection.ConnectionState);
             }

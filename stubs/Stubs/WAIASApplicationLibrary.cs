@@ -84,11 +84,6 @@ namespace WAIASApplicationLibrary
         public string Name { get; set; }
         /// <summary>The adapter's IPv4 address.</summary>
         public string Address { get; set; }
-
-        public override string ToString()
-        {
-            return Name + " (" + Address + ")";
-        }
     }
 
     public class AdapterInformationCollection : List<AdapterInformation>

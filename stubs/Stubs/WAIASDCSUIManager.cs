@@ -50,11 +50,6 @@ namespace WAIASDCSUIManager
             }
         }
 
-        public bool IsConnected
-        {
-            get { return _client != null; }
-        }
-
         public List<DCSUIFrame> GetAvailableFramesForTab(DCSUITab tab) { return tab.Frames.ToList(); }
         public List<DCSUILabel> GetAvailableLabelForTab(DCSUITab tab) { return tab.Labels.ToList(); }
         public List<DCSUIImage> GetAvailableImageForTab(DCSUITab tab) { return tab.Images.ToList(); }

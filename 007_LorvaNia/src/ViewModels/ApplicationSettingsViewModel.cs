@@ -573,8 +573,8 @@ namespace LorvaNia.ViewModels
         {
             bool ret1 = SaveEventBusConfiguration();
             bool ret2 = SaveWCFConfiguration();
-            // SaveInlineSettings always records the database as unused here.
             bool ret3 = LicenseOptionsHelper.SetLicenseServerOptions(LocalLicense, LocalLicenseServerSpec);
+            // SaveInlineSettings always records the database as unused here.
             bool ret4 = SaveInlineSettings(false);
 
             string title = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBAttention", CurrentCulture);
