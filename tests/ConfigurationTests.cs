@@ -114,6 +114,9 @@ namespace Tests
             Assert.Equal("High", plc.ItemValue);
             plc.SelectedIndex = 0;
             Assert.Equal("Low", plc.ItemValue);
+            plc.ValueType = "BOOLEAN";
+            plc.ValueType = "BOOLEAN";
+            Assert.Equal(new[] { "True", "False" }, plc.ValueOptions);
 
             plc.SelectedCfgItem = plc.ViewModelList.Single(i => i.ItemName == "Enabled");
             Assert.Equal(new[] { "True", "False" }, plc.ValueOptions);
@@ -141,6 +144,7 @@ namespace Tests
 
             ConnectionStrings plain = new ConnectionStrings { ServerName = "DBHOST", DatabaseName = "Cells" };
             Assert.Equal("Data Source=DBHOST;Initial Catalog=Cells;Integrated Security=True;User Instance=False", plain.GetValue());
+            Assert.Equal(plain.GetValue(), new ConnectionStrings(plain.GetValue()).GetValue());
             plain.UseIPAddress = true;
             plain.IPAddress = "10.1.2.3";
             plain.InstanceName = "MAIN";

@@ -66,6 +66,8 @@ namespace Tests
             string err = "";
             Assert.Null(ImportExportHelper.ImportXmlFromFile(null, ref err));
             Assert.Equal("Unable to parse XML : invalid file specification", err);
+            Assert.Null(ImportExportHelper.ImportXmlFromFile("no/such/layout.xml", ref err));
+            Assert.Equal("Unable to parse XML : unable to0 load file", err);
             Assert.Equal("Unable to parse XML : noting to parse", Import(" "));
             Assert.StartsWith("Unable to parse XML : ", Import("<Layout"));
             Assert.StartsWith("(DCSUILayout) Invalid node type", Import("<Tab />"));
@@ -76,6 +78,7 @@ namespace Tests
             Assert.Equal("(DCSUIItem) Id attribute not found : ItemLed", Import(xml.Replace("<ItemLed ItemId=", "<ItemLed X=")));
             Assert.Equal("(DCSUIItem) Bad / invalid value for OriginX : ItemCheckBox", Import(xml.Replace("ItemOriginX=\"20\" ItemOriginY=\"130\"", "ItemOriginX=\"x\" ItemOriginY=\"130\"")));
             Assert.Equal("(DCSUIItemTextBox) Width attribute not found : ItemTextBox", Import(xml.Replace(" Width=\"150\"", "")));
+            Assert.Equal("(DCSUIItemTextBox) Bad / invalid value for TextDirection : ItemTextBox", Import(xml.Replace("TextDirection=\"Vertical\"", "TextDirection=\"Sideways\"")));
             Assert.Equal("(DCSUIItemCheckbox) Bad / invalid value for Id : ItemCheckBox", Import(xml.Replace("Id=\"0000000000000000000000000000100a\"", "Id=\"z\"")));
             Assert.Equal("(DCSUIItemLed) Bad / invalid value for Id : ItemLed", Import(xml.Replace("Id=\"00000000000000000000000000001004\"", "Id=\"z\"")));
             Assert.Equal("(CreateItem) Bad / invalid DCSUIItem node name : ItemSlider", Import(xml.Replace("<ItemList>", "<ItemList><ItemSlider />")));

@@ -215,10 +215,11 @@ namespace DCSUIComponent
                 Orientation dir;
 
                 // Enum.TryParse is case-sensitive here and also accepts numeric strings. An
-                // unrecognised name sets Horizontal and returns false, leaving errdesc unchanged.
+                // unrecognised name sets Horizontal and returns false.
                 if (Enum.TryParse(dirction_str, out dir) == false)
                 {
                     this.TextDirection = Orientation.Horizontal;
+                    errdesc = "(DCSUIItemTextBox) Bad / invalid value for TextDirection : " + node.Name;
 
                     return false;
                 }

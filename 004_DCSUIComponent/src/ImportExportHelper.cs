@@ -131,15 +131,15 @@ namespace DCSUIComponent {
                 errdesc = "Unable to parse XML : invalid file specification";
                 return null;
             }
-            // The constructor runs outside the try, so a missing or locked file throws instead of
-            // coming back as errdesc.
-            filereader = new StreamReader(filename);
             try {
+                filereader = new StreamReader(filename);
                 str = filereader.ReadToEnd();
             }
             catch {
-                filereader.Close();
-                filereader.Dispose();
+                if (filereader != null) {
+                    filereader.Close();
+                    filereader.Dispose();
+                }
                 errdesc = "Unable to parse XML : unable to0 load file";
                 return null;
             }

@@ -23,8 +23,8 @@ namespace LorvaNia
         {
             UseIPAddress = false;
 
-            // Only a data source of the form "server\instance" fills the server, IP and instance
-            // fields. Any other form leaves them empty, so GetValue then returns an empty string.
+            // A data source of the form "server\instance" or "server" fills the server and IP fields,
+            // and the instance when it is given. Any other form leaves them empty.
             if (!String.IsNullOrEmpty(connectionStr))
             {
                 SqlConnectionStringBuilder connBuilder = new SqlConnectionStringBuilder(connectionStr);
@@ -35,11 +35,11 @@ namespace LorvaNia
 
                 // param 1
                 string[] sources = _dataSource.Split('\\');
-                if (sources.Length == 2)
+                if (sources.Length == 1 || sources.Length == 2)
                 {
                     _serverName = sources[0];
                     _ipAddress = sources[0];
-                    _instanceName = sources[1];
+                    _instanceName = sources.Length == 2 ? sources[1] : string.Empty;
                 }
 
                 // param 2

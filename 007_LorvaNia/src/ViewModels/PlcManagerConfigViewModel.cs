@@ -73,10 +73,9 @@ namespace LorvaNia.ViewModels
                 _valueType = value;
                 OnPropertyChanged("ValueType");
 
-                // Options are added without clearing first, so setting BOOLEAN twice in a row
-                // leaves four entries.
                 if (_valueType.ToLower() == "boolean")
                 {
+                    ValueOptions.Clear();
                     ValueOptions.Add("True");
                     ValueOptions.Add("False");
                     SelectedIndex = 0;
