@@ -35,7 +35,7 @@ namespace LorvaNia
 
                 // param 1
                 string[] sources = _dataSource.Split('\\');
-                if (sources.Length == 1 || sources.Length == 2)
+                if (sources.Length <= 2)
                 {
                     _serverName = sources[0];
                     _ipAddress = sources[0];
