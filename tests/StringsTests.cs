@@ -28,5 +28,21 @@ namespace Tests
             Assert.Equal("Save", ObbeBex.StringsHelper.LoadString("SOLLETIXInLine_Save"));
             Assert.Equal(new[] { "en", "es", "zh" }, ObbeBex.StringsHelper.GetIetfLanguageTags());
         }
+
+        [Fact]
+        public void LoadStringFollowsTheUICulture()
+        {
+            CultureInfo ui = CultureInfo.CurrentUICulture;
+            CultureInfo.CurrentUICulture = new CultureInfo("es");
+            try
+            {
+                Assert.Equal("Detener", BellaTia.StringsHelper.LoadString("DCS_Stop"));
+                Assert.Equal("Configuración", ObbeBex.StringsHelper.LoadString("SOLLETIXInLine_Configuration"));
+            }
+            finally
+            {
+                CultureInfo.CurrentUICulture = ui;
+            }
+        }
     }
 }

@@ -140,6 +140,7 @@ namespace Tests
             Assert.True(connection.IsError);
             connection.ComponentState = "";
             Assert.True(connection.IsDisconnected && !connection.IsError);
+            Assert.True(new ItemConnectionViewModel(new DCSUIConnection { ConnectionState = null }).IsDisconnected);
 
             DCSUIItemLed item = new DCSUIItemLed { ItemValue = "true", OnColorCode = "Color [Red]", OffColorCode = "#FFFFA500" };
             ItemLedViewModel led = new ItemLedViewModel(item);

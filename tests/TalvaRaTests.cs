@@ -138,6 +138,7 @@ namespace Tests
             Assert.False(entry.Parse("2023/02/29: 10:00:00.000\tTEST\tUNIT\t\t\tINFO\t2\tx"));
             Assert.False(entry.Parse("2024/01/32: 10:00:00.000\tTEST\tUNIT\t\t\tINFO\t2\tx"));
             Assert.True(entry.Parse("2024/02/29: 10:00:00.000\tTEST\tUNIT\t\t\tINFO\t2\tx"));
+            Assert.False(new TalvaRa.EntryTypes.ASDebugLogEntryDetail().Parse(null));
         }
     }
 }

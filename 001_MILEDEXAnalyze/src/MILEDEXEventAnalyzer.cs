@@ -50,7 +50,7 @@ namespace MILEDEXAnalyze
 
             // The analyzer instance created in this domain is unwrapped but the loading below
             // still runs through static members, so the libraries are loaded into the calling
-            // domain.
+            // domain, and the sandbox is unloaded once the instance is made.
             domain = AppDomain.CreateDomain("Sandbox", null, domainInfo, permissions,
                                         fromStrongName);
 
@@ -60,6 +60,7 @@ namespace MILEDEXAnalyze
                     );
 
             MILEDEXEventAnalyzer newDomain = (MILEDEXEventAnalyzer)handle.Unwrap();
+            AppDomain.Unload(domain);
 
             buffer = File.ReadAllBytes(Path.Combine(eventfndpath, "WAIASEventBusFoundation.dll"));
             if (!LoadFoundationUntrusted(buffer))
@@ -117,9 +118,11 @@ private static bool LoadFoundationUntrusted(byte[] assemblyBytes)
     try
     {
         _eventFoundationAssembly = Assembly.ReflectionOnlyLoad(assemblyBytes);
-        // The resolve handler is attached only after the foundation loads, and every call adds
-        // another one. Reflection-only loads do not resolve dependencies on their own, so without
-        // it GetTypes on the custom library would fail to bind the foundation types.
+        // The resolve handler is attached only after the foundation loads, and only once, since a
+        // handler from an earlier call is removed first. Reflection-only loads do not resolve
+        // dependencies on their own, so without it GetTypes on the custom library would fail to
+        // bind the foundation types.
+        AppDomain.CurrentDomain.ReflectionOnlyAssemblyResolve -= new ResolveEventHandler(CurrentDomain_AssemblyResolve);
         AppDomain.CurrentDomain.ReflectionOnlyAssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
     }
     catch
@@ -173,8 +176,9 @@ private static bool LocateDLLID(XmlDocument doc, XmlNode root)
 	        if (types[i].Name.IndexOf("ASCustomEventMessageType") > -1)
 			{
                 FieldInfo constinfo = types[i].GetField("CustAssemblyID");
-                // GetRawConstantValue works on reflection-only fields where GetValue does not. It
-                // throws when the field is not a literal, and it is not caught here.
+                // GetRawConstantValue works on reflection-only fields where GetValue does not, and
+                // only on a literal, so a missing or non-literal field rejects the library.
+                if (constinfo == null || !constinfo.IsLiteral) return(false);
                 String value = constinfo.GetRawConstantValue().ToString();
                 node = doc.CreateElement("DllId");
                 attr = doc.CreateAttribute("Value");

@@ -20,9 +20,13 @@ namespace DynamicCellSupervisor
         {
             Selector selectorObj = depObj as Selector;
 
-            // The handler is added on every change of the property value.
+            // The handler is removed before it is added, so a selector holds it once however often
+            // the property value changes.
             if (selectorObj != null)
+            {
+                selectorObj.SelectionChanged -= SelectionChanged;
                 selectorObj.SelectionChanged += SelectionChanged;
+            }
         }
 
         public static ICommand GetCommand (UIElement element)

@@ -19,12 +19,11 @@ namespace BellaTia
         private static readonly ResourceManager srmZh = new ResourceManager("BellaTia.DcsStrings_zh", typeof(ASStrings).Assembly);
         private static readonly ResourceManager srmEs = new ResourceManager("BellaTia.DcsStrings_es", typeof(ASStrings).Assembly);
         /// <summary>
-        /// Always English, using the thread's current UI culture only to look for en satellites
-        /// under the English base name.
+        /// Uses the thread's current UI culture, routed like the culture overload.
         /// </summary>
         public static string GetString(string name)
         {
-            return srmEn.GetString(name);
+            return GetString(name, CultureInfo.CurrentUICulture);
         }
 
         public static string GetString(string name, CultureInfo culture) 

@@ -385,7 +385,7 @@ namespace TalvaRa
 				case Hex360LogEntryTypes.ASDebugLog:
 					break;
 
-				case Hex360LogEntryTypes._FirstType:
+				case Hex360LogEntryTypes.ASMessageSpy:
 					medetail = le.Details as EntryTypes.ASMessageEntryDetail;
 					if (medetail == null)
 					{

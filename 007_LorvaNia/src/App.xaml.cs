@@ -46,6 +46,11 @@ namespace LorvaNia
                     var errActiveX_Dis = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBError", cultureInfo);
                     DialogService.ShowMessageBox(errActiveX_Dis, e.Message, MessageBoxButtonsType.OK, MessageBoxIconType.Warning);
                 }
+                finally
+                {
+                    // The helper keeps running; only this process handle is released.
+                    process.Dispose();
+                }
             }
         }
 

@@ -17,11 +17,11 @@ namespace ObbeBex
             "ObbeBex.Strings_es", typeof (ASStrings).Assembly);
 
         /// <summary>
-        /// Uses the current UI culture for lookup, routed through the English base name.
+        /// Uses the current UI culture for lookup, routed like the culture overload.
         /// </summary>
         public static string GetString(string name)
         {
-            return srmEn.GetString(name);
+            return GetString(name, CultureInfo.CurrentUICulture);
         }
 
         public static string GetString(string name, CultureInfo culture)

@@ -191,14 +191,14 @@ namespace DynamicCellSupervisor.ViewModels
                     ItemConnectionViewModel foundItem = AvailableComponents.FirstOrDefault(i => i.ComponentName == kvp.Key);
                     if (foundItem == null)
                     {
-                        // ToUpper throws if the manager holds a null state value for this
+                        // ToUpperInvariant throws if the manager holds a null state value for this
                         // component.
-                        var newItem = new ItemConnectionViewModel { Name = "Component", ComponentName = kvp.Key, ComponentState = kvp.Value.ToUpper() };
+                        var newItem = new ItemConnectionViewModel { Name = "Component", ComponentName = kvp.Key, ComponentState = kvp.Value.ToUpperInvariant() };
                         AvailableComponents.Add(newItem);
                     }
                     else
                     {
-                        foundItem.ComponentState = kvp.Value.ToUpper();
+                        foundItem.ComponentState = kvp.Value.ToUpperInvariant();
                     }
                 }
             }

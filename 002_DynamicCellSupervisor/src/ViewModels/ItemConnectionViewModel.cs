@@ -38,8 +38,8 @@ namespace DynamicCellSupervisor.ViewModels
             if (item != null)
             {
                 ComponentName = item.ComponentName;
-                // Setting the state also sets the four status flags, so a null ConnectionState
-                // throws here.
+                // Setting the state also sets the four status flags; a null ConnectionState shows
+                // as disconnected.
                 ComponentState = item.ConnectionState;
                 OriginX = item.OriginX;
                 OriginY = item.OriginY;
@@ -161,9 +161,9 @@ namespace DynamicCellSupervisor.ViewModels
         /// </summary>
         private void SetStatus(string state)
         {
-            // ToUpper uses the current culture, so a culture with special casing rules can change
-            // the result before the comparison.
-            var status = state.ToUpper();
+            // The invariant culture keeps casing rules of the current culture out of the
+            // comparison; a null state counts as empty.
+            var status = (state ?? string.Empty).ToUpperInvariant();
             switch (status)
             {
                 case "CONNECTED":

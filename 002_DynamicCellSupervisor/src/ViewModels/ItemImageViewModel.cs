@@ -81,12 +81,13 @@ namespace DynamicCellSupervisor.ViewModels
             {
                 _imageString = value;
                 OnPropertyChanged("ImageString");
+                OnPropertyChanged("ImageSource");
             }
         }
 
         /// <summary>
-        /// A new bitmap is decoded on every read. Changing ImageString raises a notification only
-        /// for ImageString, not for this property.
+        /// A new bitmap is decoded on every read. Changing ImageString raises a notification for
+        /// this property too.
         /// </summary>
         public BitmapImage ImageSource
         {

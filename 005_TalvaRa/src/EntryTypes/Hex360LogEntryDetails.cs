@@ -18,12 +18,16 @@ namespace TalvaRa.EntryTypes
 		private string _lastError = "";
 
 		/// <summary>
-		/// A null text throws here instead of returning false.
+		/// A null text returns false.
 		/// </summary>
 		public bool Parse(string text)
 		{
 			_lastError = "";
-
+			if (text == null)
+			{
+				_lastError = "Parsed text is null";
+				return(false);
+			}
 
 			Text = text.Trim();
 			return(true);
@@ -42,7 +46,7 @@ namespace TalvaRa.EntryTypes
 		/// <summary>
 		/// New message entries start at INFO severity; AppendLine sets TRACE before writing.
 		/// </summary>
-		public ASMessageEntry() : base("AUTOMATION SERVER", Hex360LogEntryTypes._FirstType)
+		public ASMessageEntry() : base("AUTOMATION SERVER", Hex360LogEntryTypes.ASMessageSpy)
 		{
 			Severity = Hex360SeverityTypes.INFO;
 		}

@@ -205,10 +205,9 @@ namespace LorvaNia.ViewModels
             // inside it runs LanguageChanged, which itself reloads the strings and posts the
             // language change message.
             InitializeLanguageList(langCode);
-            // InitializeLanguageList may already have set CurrentCulture, and this assignment
-            // overwrites it with the raw stored code even when that code matched no listed
-            // language.
-            CurrentCulture = new CultureInfo(langCode); 
+            // The culture follows the language that InitializeLanguageList selected; the raw stored
+            // code is used only when no language is listed.
+            CurrentCulture = CurrentLanguage != null ? CurrentLanguage.Culture : new CultureInfo(langCode);
             LoadStrings();
             InitializeEventBusSection();
             InitializeLicensingOptionsSection();
@@ -533,11 +532,12 @@ namespace LorvaNia.ViewModels
             {
                 return;
             }
+            string caption = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBAttention", CurrentCulture);
             if (!SaveConnectionStrings())
             {
+                DialogService.ShowMessageBox(caption, StringsHelper.LoadLocalizedString("SOLLETIXInLine_DataConversionFailed", CurrentCulture), MessageBoxButtonsType.OK, MessageBoxIconType.Information);
                 return;
             }
-            string caption = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBAttention", CurrentCulture);
             string message = StringsHelper.LoadLocalizedString("SOLLETIXInLine_OverrideWarning", CurrentCulture);
             DialogResultType result = DialogService.ShowMessageBox(caption, message, MessageBoxButtonsType.YesNo, MessageBoxIconType.Warning);
             if (result == DialogResultType.No)
@@ -545,16 +545,13 @@ namespace LorvaNia.ViewModels
                 //Do not convert
                 return;
             }
-            // Only the configuration conversion decides the reported outcome. The address book,
-            // notification and mail conversions run regardless, and their results are ignored.
+            // All four conversions run, and any one that fails makes the reported outcome a failure.
             message = StringsHelper.LoadLocalizedString("SOLLETIXInLine_DataConversionSuccess", CurrentCulture);
-            if (!ConvertPlcMgrConfigurationsFromDb())
+            if (!ConvertPlcMgrConfigurationsFromDb() | !ConvertDestinationsFromDbToFiles()
+                | !ConvertNotificationsFromDbToFiles() | !ConvertSmtpSettingsFromDbToFile())
             {
                 message = StringsHelper.LoadLocalizedString("SOLLETIXInLine_DataConversionFailed", CurrentCulture);
             }
-            ConvertDestinationsFromDbToFiles();
-            ConvertNotificationsFromDbToFiles();
-            ConvertSmtpSettingsFromDbToFile();
             DialogService.ShowMessageBox(caption, message, MessageBoxButtonsType.OK, MessageBoxIconType.Information);
         }
 

@@ -572,9 +572,8 @@ namespace LorvaNia.ViewModels
                 var cfgv = ConfigItems.FirstOrDefault(it => it.Label == vm.ItemName);
                 if (cfgv == null)
                 {
-                    // New entries carry only label, value and type; DefaultValue and the options
-                    // are not saved.
-                    ConfigItems.Add(new ConfigField { Label = vm.ItemName, Value = vm.ItemValue, DataType = vm.ValueType });
+                    // New entries, renamed ones among them, keep the item's DefaultValue and options.
+                    ConfigItems.Add(new ConfigField { Label = vm.ItemName, Value = vm.ItemValue, DataType = vm.ValueType, DefaultValue = vm.DefaultValue, ValueOptions = vm.ValueOptions });
                 }
                 else
                 {
