@@ -43,8 +43,6 @@ namespace MILEDEXAnalyze
             permissions.AddPermission(
                        new SecurityPermission(SecurityPermissionFlag.AllFlags));
 
-            Assembly fromAsm = typeof(MILEDEXEventAnalyzer).Assembly;
-            var fromEvd = fromAsm.Evidence;
             var fromStrongName =
                      typeof(MILEDEXEventAnalyzer).Assembly.Evidence.GetHostEvidence<StrongName>();
 
@@ -59,7 +57,7 @@ namespace MILEDEXAnalyze
                     typeof(MILEDEXEventAnalyzer).FullName
                     );
 
-            MILEDEXEventAnalyzer newDomain = (MILEDEXEventAnalyzer)handle.Unwrap();
+            MILEDEXEventAnalyzer sandboxAnalyzer = (MILEDEXEventAnalyzer)handle.Unwrap();
             AppDomain.Unload(domain);
 
             buffer = File.ReadAllBytes(Path.Combine(eventfndpath, "WAIASEventBusFoundation.dll"));
@@ -147,9 +145,6 @@ private static bool LoadCustomMessagesUntrusted(byte[] assemblyBytes)
 
 private static XmlDocument ProcessEvents()
 {
-	 Type[] types;
-	 types = _customMessageAssembly.GetTypes();
-
      XmlDocument doc = new XmlDocument();
      XmlNode root = doc.CreateElement("CustomMessages");
      doc.AppendChild(root);
