@@ -44,13 +44,12 @@ namespace ObbeBex
 
         public static List<String> GetLanguageCodes()
         {
-            List<string> languageCodes = new List<string>()
-                                         {
-                                             "en",
-                                             "es",
-                                             "zh"
-                                         };
-            return languageCodes;
+            return new List<string>()
+                       {
+                           "en",
+                           "es",
+                           "zh"
+                       };
         }
 
         /// <summary>
