@@ -173,7 +173,7 @@ namespace DCSUIComponent {
             string sfromXml_UpdatedOn = "";
             string sfromXml_CreatedBy = "";
 
-            bool trash = false;
+            bool conv_err = false;
 
             errdesc = "";
             // Clears tabs first so that importing into a used instance never mixes old and new
@@ -236,22 +236,22 @@ namespace DCSUIComponent {
 
             this.Name = sfromXml_Name;
 
-            this.Id = ImportExportHelper.ConvertToGuid(sfromXml_Id, ref trash);
-            if (trash) {
+            this.Id = ImportExportHelper.ConvertToGuid(sfromXml_Id, ref conv_err);
+            if (conv_err) {
                 errdesc = "(DCSUILayout) Bad / invalid value for Id : " + node.Name;
                 return false;
             }
 
             this.CreatedBy = sfromXml_CreatedBy;
 
-            this.CreatedOn = ImportExportHelper.ConverToDateTime(sfromXml_CreatedOn, ref trash);
-            if (trash) {
+            this.CreatedOn = ImportExportHelper.ConverToDateTime(sfromXml_CreatedOn, ref conv_err);
+            if (conv_err) {
                 errdesc = "(DCSUILayout) Bad / invalid value for CreatedOn : " + node.Name;
                 return false;
             }
 
-            this.UpdatedOn = ImportExportHelper.ConverToDateTime(sfromXml_UpdatedOn, ref trash);
-            if (trash) {
+            this.UpdatedOn = ImportExportHelper.ConverToDateTime(sfromXml_UpdatedOn, ref conv_err);
+            if (conv_err) {
                 errdesc = "(DCSUILayout) Bad / invalid value for UpdatedOn : " + node.Name;
                 return false;
             }

@@ -235,7 +235,7 @@ namespace DCSUIComponent {
             string sfromXml_LayoutName = "";
             string sfromXml_LayoutId = "";
 
-            bool trash = false;
+            bool conv_err = false;
 
             errdesc = "";
             // All five lists are cleared up front so a reused instance never keeps old children,
@@ -317,8 +317,8 @@ namespace DCSUIComponent {
                     return false;
                 }
                                 
-                this.Id = ImportExportHelper.ConvertToGuid(sfromXml_Id, ref trash);
-                if (trash) {
+                this.Id = ImportExportHelper.ConvertToGuid(sfromXml_Id, ref conv_err);
+                if (conv_err) {
                     errdesc = "(DCSUITab) Bad / invalid value for Id : " + node.Name;
                     return false;
                 }
@@ -339,10 +339,10 @@ namespace DCSUIComponent {
 
                 // The error flag is not checked here, because ConvertToBool never sets it: any
                 // text other than "true" in any case means false.
-                this.Visible = ImportExportHelper.ConvertToBool(sfromXml_Visible, ref trash);
+                this.Visible = ImportExportHelper.ConvertToBool(sfromXml_Visible, ref conv_err);
 
-                this.TabIndex = ImportExportHelper.ConvertToInt(sfromXml_TabIndex, ref trash);
-                if (trash) {
+                this.TabIndex = ImportExportHelper.ConvertToInt(sfromXml_TabIndex, ref conv_err);
+                if (conv_err) {
                     errdesc = "(DCSUITab) Bad / invalid value for TabIndex : " + node.Name;
                     return false;
                 }
@@ -355,8 +355,8 @@ namespace DCSUIComponent {
 
                 // LayoutId is read from the XML, not from the parent layout, so a tab can point at
                 // a layout other than the one that contains it.
-                this.LayoutId = ImportExportHelper.ConvertToGuid(sfromXml_LayoutId, ref trash);
-                if (trash) {
+                this.LayoutId = ImportExportHelper.ConvertToGuid(sfromXml_LayoutId, ref conv_err);
+                if (conv_err) {
                     errdesc = "(DCSUITab) Bad / invalid value for LayoutId : " + node.Name;
                     return false;
                 }

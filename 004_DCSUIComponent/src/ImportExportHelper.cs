@@ -82,7 +82,6 @@ namespace DCSUIComponent {
         /// errdesc set for a null node, an unknown name or a failed import.
         /// </summary>
         public static DCSUIItem CreateItem(XmlNode node, ref string errdesc) {
-            DCSUIItem item = null;
             DCSUIItemCheckbox checkbox = null;
             DCSUIItemLed led = null;
             DCSUIItemTextBox txtbox = null;
@@ -115,7 +114,7 @@ namespace DCSUIComponent {
             }
 
             errdesc = "(CreateItem) Bad / invalid DCSUIItem node name : " + node.Name;
-            return item;
+            return null;
         }
 
         public static DCSUILayout ImportXmlFromFile(string filename, ref string errdesc) {
@@ -149,7 +148,7 @@ namespace DCSUIComponent {
         }
 
         public static DCSUILayout ImportXmlFromString(string str, ref string errdesc) {
-            DCSUILayout sm = new DCSUILayout();
+            DCSUILayout layout = new DCSUILayout();
             XmlDocument doc = new XmlDocument();
             XmlNode node = null;
 
@@ -157,7 +156,7 @@ namespace DCSUIComponent {
             doc.XmlResolver = null;
             errdesc = "";
             if (str == null) {
-                errdesc = "Unable to parse XML : noting to parse"; ;
+                errdesc = "Unable to parse XML : noting to parse";
                 return null;
             }
             if (str.Trim() == "") {
@@ -179,36 +178,34 @@ namespace DCSUIComponent {
                 return null;
             }
 
-            if (!sm.ImportXML(node, ref errdesc)) {
+            if (!layout.ImportXML(node, ref errdesc)) {
                 return null;
             }
 
-            return sm;
+            return layout;
         }
 
         /// <summary>
         /// The layout becomes the document root, with no XML declaration in the returned text.
         /// </summary>
-        public static string ExportXmlAsString(DCSUILayout sm) {
+        public static string ExportXmlAsString(DCSUILayout layout) {
             XmlDocument doc = new XmlDocument();
             XmlNode node = null;
-            string _ret = "";
 
-            node = sm.ExportXML(doc);
+            node = layout.ExportXML(doc);
             doc.AppendChild(node);
-            _ret = doc.OuterXml;
 
-            return _ret;
+            return doc.OuterXml;
         }
 
         /// <summary>
         /// Any save failure gives false with no detail; an exception from ExportXML is not caught.
         /// </summary>
-        public static bool ExportXmlAsFile(DCSUILayout sm, string filename) {
+        public static bool ExportXmlAsFile(DCSUILayout layout, string filename) {
             XmlDocument doc = new XmlDocument();
             XmlNode node = null;
 
-            node = sm.ExportXML(doc);
+            node = layout.ExportXML(doc);
             doc.AppendChild(node);
             try {
                 doc.Save(filename);
