@@ -123,7 +123,7 @@ namespace TalvaRa
 			string sevtext = "";
 			string detailstext = "";
 			string detailsdetail = "";
-			IHex360Detail salad = null;
+			IHex360Detail detail = null;
 
 
 			if (string.IsNullOrEmpty(text))
@@ -169,21 +169,19 @@ namespace TalvaRa
 			_detailFormat = TalvaRaHelper.TextToEntryType(detailstext);
 
 			// Now the Detail message
-			salad = TalvaRaHelper.DetailEntryFactory(_detailFormat);
+			detail = TalvaRaHelper.DetailEntryFactory(_detailFormat);
 			// A format without a detail class leaves Details null and still parses successfully.
-			if (salad != null)
+			if (detail != null)
 			{
-				if (!salad.Parse(detailsdetail))
+				if (!detail.Parse(detailsdetail))
 					return(false);
 			}
-			_details = salad;
+			_details = detail;
 			return(true);		// We made it!
 		}
 
 		public string Convert()
 		{
-			IHex360Detail detail = null;
-
 			_sb.Clear();
 
 			// Timestamp
@@ -225,10 +223,9 @@ namespace TalvaRa
 			_sb.Append('\t');
 
 			// Details
-			detail = _details;
-			if (detail != null)
+			if (_details != null)
 			{
-				_sb.Append(detail.Convert());
+				_sb.Append(_details.Convert());
 			}
 			_sb.Append("\r\n");
 			

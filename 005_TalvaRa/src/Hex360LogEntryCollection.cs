@@ -15,7 +15,7 @@ namespace TalvaRa
             Hex360LogEntry itm = null;
             int pos = 0;
             int pos1 = 0;
-            string agg = "";
+            string record = "";
 
             // Records are separated by CRLF, and each record is passed to the entry's Parse along
             // with its terminating CRLF.
@@ -39,12 +39,12 @@ namespace TalvaRa
             {
                 // Advance past the CRLF so the slice includes the terminator.
                 pos += 2;
-                agg = text.Substring(pos1, pos - pos1);
+                record = text.Substring(pos1, pos - pos1);
                 itm = new Hex360LogEntry();
 
                 // Parsing stops at the first bad record, and entries already added stay in the
                 // collection.
-                if (!itm.Parse(agg))
+                if (!itm.Parse(record))
                 {
                     return false;
                 }

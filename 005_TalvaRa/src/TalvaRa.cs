@@ -210,7 +210,6 @@ namespace TalvaRa
 		{
 			EntryTypes.ASMessageEntryDetail detail = null;
 			string text = "";
-			int severity = 0;
 
 			if (_sr == null)
 				return(false);
@@ -232,13 +231,6 @@ namespace TalvaRa
 			detail = _hexent.Details as EntryTypes.ASMessageEntryDetail;
 			if (detail == null)
 				return(false);
-
-			if (_hexent.Severity == Hex360SeverityTypes.ERROR)
-				severity = 2;
-			else if (_hexent.Severity == Hex360SeverityTypes.WARN)
-				severity = 1;
-			else
-				severity = 0;
 
 			timestamp = _hexent.Timestamp;
 			sourceid = detail.SourceId;

@@ -98,13 +98,13 @@ namespace TalvaRa
             StringBuilder sb = new StringBuilder();
             int curpos = 0;
             int start = 0;
-            bool b = true;
+            bool notFound = true;
             int i;
             for (i = 0; i < data.Length; i++)
             {
                 if (curpos == pos)
                 {
-                    b = false;
+                    notFound = false;
                     start = i;
                     break;
                 }
@@ -113,7 +113,7 @@ namespace TalvaRa
                     curpos++;
                 }
             }
-            if (b == true)
+            if (notFound == true)
             {
                 return "";
             }
@@ -136,13 +136,13 @@ namespace TalvaRa
             // GetLastField(1, "a\tb\tc") returns "b\tc".
             int curpos = 0;
             int start = 0;
-            bool b = true;
+            bool notFound = true;
             int i;
             for (i = 0; i < data.Length; i++)
             {
                 if (curpos == pos)
                 {
-                    b = false;
+                    notFound = false;
                     start = i;
                     break;
                 }
@@ -151,7 +151,7 @@ namespace TalvaRa
                     curpos++;
                 }
             }
-            if (b == true)
+            if (notFound == true)
             {
                 return "";
             }

@@ -268,10 +268,9 @@ namespace TalvaRa.EntryTypes
         //to a 0-base root node
         private List<string> ConvertXMLData(string text)
         {
-            List<string> sb = new List<string>();
+            List<string> lines = new List<string>();
             XmlDocument doc = null;
             XmlNode node = null;
-            StringBuilder data = new StringBuilder();
             if (text == null)
             {
                 return null;
@@ -298,25 +297,23 @@ namespace TalvaRa.EntryTypes
             }
             // The root name is listed at level 0, and the root's direct children are also listed
             // at level 0.
-            SetKeyValue("Message Name", node.Name, 0, sb);
-            SetDataFromXML(node, 0, sb);
-            return sb;
+            SetKeyValue("Message Name", node.Name, 0, lines);
+            SetDataFromXML(node, 0, lines);
+            return lines;
         }
         //This helper function is used by the ConvertXMLData function to actually set 
         //the Name of the node and the value of the node with the race value
-        private void SetKeyValue(string name, string value, int level, List<string> sb)
+        private void SetKeyValue(string name, string value, int level, List<string> lines)
         {
             // Names are padded to 32 columns so the values line up, and longer names are not
             // truncated. For example, level 2 adds 8 leading spaces.
-            string itm = PadEntryForLevel(level) + name.PadRight(32) + " = " + value.Trim();
-            sb.Add(itm);
+            lines.Add(PadEntryForLevel(level) + name.PadRight(32) + " = " + value.Trim());
         }
         //This helper function is used by the ConvertXMLData funciton to set the Name of the node only
-        private void SetTitle(string name, string value, int level, List<string> sb)
+        private void SetTitle(string name, string value, int level, List<string> lines)
         {
             // The value argument is not used, and only the name followed by a colon is written.
-            string itm = PadEntryForLevel(level) + name.PadRight(32) + ":";
-            sb.Add(itm);
+            lines.Add(PadEntryForLevel(level) + name.PadRight(32) + ":");
         }
         //This helper function pads the entry for a level
         private string PadEntryForLevel(int level)
@@ -325,10 +322,10 @@ namespace TalvaRa.EntryTypes
         }
         //This helper function is used by the ConvertXMLData function to convert the values
         //in the node with formats to allign the nodes in level order
-        private void SetDataFromXML(XmlNode node, int level, List<string> sb)
+        private void SetDataFromXML(XmlNode node, int level, List<string> lines)
         {
             XmlNode curnode = null;
-            string tmp = "";
+            string innerXml = "";
             if (node == null)
             {
                 return;
@@ -347,40 +344,40 @@ namespace TalvaRa.EntryTypes
             curnode = node.ChildNodes[0];
             while (curnode != null)
             {
-                tmp = curnode.InnerXml.Trim();
-                if (tmp == "")
+                innerXml = curnode.InnerXml.Trim();
+                if (innerXml == "")
                 {
-                    SetKeyValue(curnode.Name, "", level, sb);
+                    SetKeyValue(curnode.Name, "", level, lines);
                 }
                 else
                 {
                     // Content that starts with an element is left for the second pass. Mixed
                     // content that starts with text is shown here as a leaf, using InnerText.
-                    if (tmp[0] == '<')
+                    if (innerXml[0] == '<')
                     {
                         curnode = curnode.NextSibling;
                         continue;
                     }
-                    SetKeyValue(curnode.Name, curnode.InnerText, level, sb);
+                    SetKeyValue(curnode.Name, curnode.InnerText, level, lines);
                 }
                 curnode = curnode.NextSibling;
             }
             curnode = node.ChildNodes[0];
             while (curnode != null)
             {
-                tmp = curnode.InnerXml.Trim();
-                if (tmp == "")
+                innerXml = curnode.InnerXml.Trim();
+                if (innerXml == "")
                 {
                     curnode = curnode.NextSibling;
                     continue;
                 }
-                if (tmp[0] != '<')
+                if (innerXml[0] != '<')
                 {
                     curnode = curnode.NextSibling;
                     continue;
                 }
-                SetTitle(curnode.Name, curnode.InnerText, level, sb);
-                SetDataFromXML(curnode, level + 1, sb);
+                SetTitle(curnode.Name, curnode.InnerText, level, lines);
+                SetDataFromXML(curnode, level + 1, lines);
                 curnode = curnode.NextSibling;
             }
         }

@@ -79,9 +79,6 @@ namespace TalvaRa.EntryTypes
         //Parses the supplied message into its respective parts.
         public bool Parse(string text)
         {
-            string f1 = "";
-            string f2 = "";
-            string f3 = "";
             int pos = 0;
             string entry = "";
             _lastError = "";
@@ -159,10 +156,9 @@ namespace TalvaRa.EntryTypes
         //This helper function converts the xml packet to a readable format
         private List<string> ConvertXMLData(string text)
         {
-            List<string> sb = new List<string>();
+            List<string> lines = new List<string>();
             XmlDocument doc = null;
             XmlNode node = null;
-            StringBuilder data = new StringBuilder();
             if (text == null)
             {
                 return null;
@@ -186,29 +182,27 @@ namespace TalvaRa.EntryTypes
             {
                 return null;
             }
-            SetKeyValue("Message Name", node.Name, 0, sb);
-            SetDataFromXML(node, 0, sb);
-            return sb;
+            SetKeyValue("Message Name", node.Name, 0, lines);
+            SetDataFromXML(node, 0, lines);
+            return lines;
         }
-        private void SetKeyValue(string name, string value, int level, List<string> sb)
+        private void SetKeyValue(string name, string value, int level, List<string> lines)
         {
             // Names are padded to 32 columns and each level indents by 4 spaces.
-            string itm = PadEntryForLevel(level) + name.PadRight(32) + " = " + value.Trim();
-            sb.Add(itm);
+            lines.Add(PadEntryForLevel(level) + name.PadRight(32) + " = " + value.Trim());
         }
-        private void SetTitle(string name, string value, int level, List<string> sb)
+        private void SetTitle(string name, string value, int level, List<string> lines)
         {
-            string itm = PadEntryForLevel(level) + name.PadRight(32) + ":";
-            sb.Add(itm);
+            lines.Add(PadEntryForLevel(level) + name.PadRight(32) + ":");
         }
         private string PadEntryForLevel(int level)
         {
             return new string(' ', level * 4);
         }
-        private void SetDataFromXML(XmlNode node, int level, List<string> sb)
+        private void SetDataFromXML(XmlNode node, int level, List<string> lines)
         {
             XmlNode curnode = null;
-            string tmp = "";
+            string innerXml = "";
             if (node == null)
             {
                 return;
@@ -226,40 +220,40 @@ namespace TalvaRa.EntryTypes
             curnode = node.ChildNodes[0];
             while (curnode != null)
             {
-                tmp = curnode.InnerXml.Trim();
-                if (tmp == "")
+                innerXml = curnode.InnerXml.Trim();
+                if (innerXml == "")
                 {
-                    SetKeyValue(curnode.Name, "", level, sb);
+                    SetKeyValue(curnode.Name, "", level, lines);
                 }
                 else
                 {
                     // Children whose content begins with an element are deferred to the second
                     // loop.
-                    if (tmp[0] == '<')
+                    if (innerXml[0] == '<')
                     {
                         curnode = curnode.NextSibling;
                         continue;
                     }
-                    SetKeyValue(curnode.Name, curnode.InnerText, level, sb);
+                    SetKeyValue(curnode.Name, curnode.InnerText, level, lines);
                 }
                 curnode = curnode.NextSibling;
             }
             curnode = node.ChildNodes[0];
             while (curnode != null)
             {
-                tmp = curnode.InnerXml.Trim();
-                if (tmp == "")
+                innerXml = curnode.InnerXml.Trim();
+                if (innerXml == "")
                 {
                     curnode = curnode.NextSibling;
                     continue;
                 }
-                if (tmp[0] != '<')
+                if (innerXml[0] != '<')
                 {
                     curnode = curnode.NextSibling;
                     continue;
                 }
-                SetTitle(curnode.Name, curnode.InnerText, level, sb);
-                SetDataFromXML(curnode, level + 1, sb);
+                SetTitle(curnode.Name, curnode.InnerText, level, lines);
+                SetDataFromXML(curnode, level + 1, lines);
                 curnode = curnode.NextSibling;
             }
         }
