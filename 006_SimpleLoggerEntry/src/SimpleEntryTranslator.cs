@@ -47,7 +47,6 @@ namespace SimpleLoggerEntry
         public object[] DecodeLoggerInput(byte[] data, int offset, int length)
         {
             object[] values = new object[1];
-            string theString = string.Empty;
             int i = 0;
             int j = offset;
 
@@ -73,8 +72,7 @@ namespace SimpleLoggerEntry
                 }
             }
 
-            theString = _sb.ToString();
-            values[0] = theString;
+            values[0] = _sb.ToString();
 
             return values;
 
