@@ -77,8 +77,8 @@ namespace DynamicCellSupervisor
                 return;
             }
 
-            ConfigSettings sws = WAIASXMLHelper.Load<ConfigSettings>(fn);
-            if (sws == null)
+            ConfigSettings eventBusConfig = WAIASXMLHelper.Load<ConfigSettings>(fn);
+            if (eventBusConfig == null)
             {
                 ApplicationSettings.ApplicationSettings.EventBusPath = ip;
                 ApplicationSettings.ApplicationSettings.Port = Convert.ToInt32(port, 10);
@@ -86,7 +86,7 @@ namespace DynamicCellSupervisor
             }
 
             // port
-            string boundPort = sws.GetValue("Message Port");
+            string boundPort = eventBusConfig.GetValue("Message Port");
             // A missing or non-numeric "Message Port" falls back to the default port instead of
             // failing startup.
             try
@@ -122,7 +122,7 @@ namespace DynamicCellSupervisor
             // stays at the default.
             for (int i = 0; i < adapters.Count; i++)
             {
-                if (adapters[i].Name == sws.GetValue("Bound Adapter"))
+                if (adapters[i].Name == eventBusConfig.GetValue("Bound Adapter"))
                 {
                     ip = adapters[i].Address;
                     break;

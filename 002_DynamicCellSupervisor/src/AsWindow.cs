@@ -27,8 +27,7 @@ namespace DynamicCellSupervisor
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             // Center this window on main window
-            Application app      = Application.Current;
-            Window      mainWind = app.MainWindow;
+            Window mainWind = Application.Current.MainWindow;
 
             // ActualWidth/ActualHeight are known only after layout, hence the Loaded handler.
             // Example: main Left 100, Width 1000, dialog 400 wide gives Left = 100 + 300 = 400.

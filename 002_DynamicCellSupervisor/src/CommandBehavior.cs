@@ -36,7 +36,7 @@ namespace DynamicCellSupervisor
 
         public static void SetCommand (UIElement element, ICommand command)
         {
-            element.SetValue (CommandProperty, (object) command);
+            element.SetValue (CommandProperty, command);
         }
 
         private static void SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -163,9 +163,9 @@ namespace DynamicCellSupervisor.ViewModels
 
             lock (_uiManager.AvailableEvents)
             {
-                foreach (var eve in _uiManager.AvailableEvents)
+                foreach (var eventName in _uiManager.AvailableEvents)
                 {
-                    var newItem = new FixedItemViewModel { Name = "Event", DisplayName = eve };
+                    var newItem = new FixedItemViewModel { Name = "Event", DisplayName = eventName };
                     AvailableEvents.Add(newItem);
                 }
             }
@@ -241,12 +241,12 @@ namespace DynamicCellSupervisor.ViewModels
             {
                 // Events carry no value, so only new names are added. An event name that is
                 // already shown is left unchanged.
-                foreach (var eve in _uiManager.AvailableEvents)
+                foreach (var eventName in _uiManager.AvailableEvents)
                 {
-                    FixedItemViewModel foundItem = AvailableEvents.FirstOrDefault(i => i.DisplayName == eve);
+                    FixedItemViewModel foundItem = AvailableEvents.FirstOrDefault(i => i.DisplayName == eventName);
                     if (foundItem == null)
                     {
-                        var newItem = new FixedItemViewModel { Name = "Event", DisplayName = eve };
+                        var newItem = new FixedItemViewModel { Name = "Event", DisplayName = eventName };
                         AvailableEvents.Add(newItem);
                     }
                 }

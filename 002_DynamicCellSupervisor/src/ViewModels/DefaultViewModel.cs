@@ -318,16 +318,16 @@ namespace DynamicCellSupervisor.ViewModels
             List<DCSUIItemLed> ledList = _uiManager.GetAvailableItemLedsForTab(CurrentTab);
             foreach (var led in ViewModelItemLeds)
             {
-                foreach (var l in ledList)
+                foreach (var sourceLed in ledList)
                 {
                     // Leds are matched by DisplayName, while text boxes below are matched by
                     // ItemName against Name. Two leds with the same display name take the first
                     // matching source value.
-                    if (l.DisplayName == led.DisplayName)
+                    if (sourceLed.DisplayName == led.DisplayName)
                     {
                         // Comparison is case-insensitive: "true" and "TRUE" both light the led,
                         // and any other text turns it off. A null ItemValue throws.
-                        led.Status = l.ItemValue.ToUpper() == "TRUE";
+                        led.Status = sourceLed.ItemValue.ToUpper() == "TRUE";
                         break;
                     }
                 }
@@ -339,11 +339,11 @@ namespace DynamicCellSupervisor.ViewModels
                 if (!textbox.IsEditable)
                 {
 
-                    foreach (var itemta in ViewModelItemTextAndBoxs)
+                    foreach (var textAndBox in ViewModelItemTextAndBoxs)
                     {
-                        if (itemta.ItemName == textbox.Name)
+                        if (textAndBox.ItemName == textbox.Name)
                         {
-                            itemta.ItemValue = textbox.ItemValue;
+                            textAndBox.ItemValue = textbox.ItemValue;
                             break;
                         }
                     }
@@ -353,11 +353,11 @@ namespace DynamicCellSupervisor.ViewModels
             List<DCSUIConnection> connectionList = _uiManager.GetAvailableConnectionForTab(CurrentTab);
             foreach (var connection in ViewModelItemConnections)
             {
-                foreach (var litem in connectionList)
+                foreach (var sourceConnection in connectionList)
                 {
-                    if (litem.ComponentName == connection.ComponentName)
+                    if (sourceConnection.ComponentName == connection.ComponentName)
                     {
-                        connection.ComponentState = litem.ConnectionState;
+                        connection.ComponentState = sourceConnection.ConnectionState;
                         break;
                     }
                 }
