@@ -43,8 +43,8 @@ namespace LorvaNia
                     // A failed launch only warns in the user's language; the application still
                     // opens.
                     CultureInfo cultureInfo = new CultureInfo(Utility.GetLanguageCode());
-                    var errActiveX_Dis = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBError", cultureInfo);
-                    DialogService.ShowMessageBox(errActiveX_Dis, e.Message, MessageBoxButtonsType.OK, MessageBoxIconType.Warning);
+                    var caption = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBError", cultureInfo);
+                    DialogService.ShowMessageBox(caption, e.Message, MessageBoxButtonsType.OK, MessageBoxIconType.Warning);
                 }
                 finally
                 {

@@ -113,7 +113,7 @@ namespace LorvaNia
                 return string.Empty;
             }
 
-            SqlConnectionStringBuilder connectionString = new SqlConnectionStringBuilder();
+            SqlConnectionStringBuilder connBuilder = new SqlConnectionStringBuilder();
 
             // data source
             if (UseIPAddress)
@@ -131,33 +131,33 @@ namespace LorvaNia
             {
                 _dataSource += "\\" + _instanceName;
             }
-            connectionString.DataSource = _dataSource;
+            connBuilder.DataSource = _dataSource;
 
             // database name
-            connectionString.InitialCatalog = _databaseName;
+            connBuilder.InitialCatalog = _databaseName;
 
             // use integreated security
             if (UseIntegratedSecurity)
             {
                 // User ID and password are left unset here, so stored credentials do not appear in
                 // the output.
-                connectionString.IntegratedSecurity = true;
+                connBuilder.IntegratedSecurity = true;
             }
             else
             {
-                connectionString.IntegratedSecurity = false;
+                connBuilder.IntegratedSecurity = false;
 
                 // user id
-                connectionString.UserID = _userId;
+                connBuilder.UserID = _userId;
 
                 // password
-                connectionString.Password = _password;
+                connBuilder.Password = _password;
             }
             
             // This states the value explicitly in the generated string.
-            connectionString.UserInstance = false;
+            connBuilder.UserInstance = false;
 
-            return connectionString.ConnectionString;
+            return connBuilder.ConnectionString;
         }
     }
 }

@@ -568,15 +568,15 @@ namespace LorvaNia.ViewModels
         #region Public Functions
         public void SaveAppSettings()
         {
-            bool ret1 = SaveEventBusConfiguration();
-            bool ret2 = SaveWCFConfiguration();
-            bool ret3 = LicenseOptionsHelper.SetLicenseServerOptions(LocalLicense, LocalLicenseServerSpec);
+            bool eventBusSaved = SaveEventBusConfiguration();
+            bool wcfSaved = SaveWCFConfiguration();
+            bool licenseOptionsSaved = LicenseOptionsHelper.SetLicenseServerOptions(LocalLicense, LocalLicenseServerSpec);
             // SaveInlineSettings always records the database as unused here.
-            bool ret4 = SaveInlineSettings(false);
+            bool inlineSettingsSaved = SaveInlineSettings(false);
 
             string title = StringsHelper.LoadLocalizedString("SOLLETIXInLine_MBAttention", CurrentCulture);
             string message = StringsHelper.LoadLocalizedString("SOLLETIXInLine_Msg_SaveAppSettingsFailed", CurrentCulture);
-            if (ret1 && ret2 && ret3 && ret4) 
+            if (eventBusSaved && wcfSaved && licenseOptionsSaved && inlineSettingsSaved) 
             {
                 message = StringsHelper.LoadLocalizedString("SOLLETIXInLine_Msg_SaveAppSettingsSuccess", CurrentCulture);
             }
@@ -642,8 +642,7 @@ namespace LorvaNia.ViewModels
             addressbook.PlcDestination = NotificationDataServices.GetAllPLCDestinations();
             addressbook.Groups = NotificationDataServices.GetNotificationGroups();
             string strFile = Path.Combine(ApplicationSetting.GetNotificationManagerDir(), "NotificationAddressBook.xml");
-            bool ret =  WAIASXMLHelper.Save<NotificationAddressBook>(addressbook, strFile);
-            return ret;
+            return WAIASXMLHelper.Save<NotificationAddressBook>(addressbook, strFile);
         }
 
         private bool ConvertSmtpSettingsFromDbToFile()

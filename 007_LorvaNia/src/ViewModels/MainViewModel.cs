@@ -14,14 +14,14 @@ namespace LorvaNia.ViewModels
     public class MainViewModel : ViewModelBase
     {
         /// <summary>
-        /// These token numbers must match the ones in PlcManagerConfigViewModel, which posts 102
-        /// and 105 and listens on 103 and 106.
+        /// The same MediatorMessages ids that PlcManagerConfigViewModel posts (102 and 105) and
+        /// listens on (103 and 106).
         /// </summary>
-        private const int SaveAppSettingsMessageToken = 101;
-        private const int SavePlcConfigMessageToken = 102;
-        private const int LanguageChangedMessageToken = 103;
-        private const int SaveAppSettingsEndedMessageToken = 104;
-        private const int SavePlcConfigEndedMessageToken = 105;
+        private const int SaveAppSettingsMessageToken = MediatorMessages.ApplicationSettingsUpdated;
+        private const int SavePlcConfigMessageToken = MediatorMessages.PlcManagerConfigurationUpdated;
+        private const int LanguageChangedMessageToken = MediatorMessages.LanguageChanged;
+        private const int SaveAppSettingsEndedMessageToken = MediatorMessages.ApplicationSettingsSaved;
+        private const int SavePlcConfigEndedMessageToken = MediatorMessages.PlcManagerConfigurationSaved;
 
         public ObservableCollection<TabItem> TabCollection
         {

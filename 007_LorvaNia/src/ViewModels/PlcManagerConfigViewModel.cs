@@ -14,10 +14,10 @@ namespace LorvaNia.ViewModels
 {
     public class PlcManagerConfigViewModel : ViewModelBase
     {
-        private const int SavePlcConfigMessageToken = 102;
-        private const int LanguageChangedMessageToken = 103;
-        private const int SavePlcConfigEndedMessageToken = 105;
-        private const int ResetPlcConfigMessageToken = 106;
+        private const int SavePlcConfigMessageToken = MediatorMessages.PlcManagerConfigurationUpdated;
+        private const int LanguageChangedMessageToken = MediatorMessages.LanguageChanged;
+        private const int SavePlcConfigEndedMessageToken = MediatorMessages.PlcManagerConfigurationSaved;
+        private const int ResetPlcConfigMessageToken = MediatorMessages.ReLoadPlcManagerConfiguration;
 
         /// <summary>
         /// Holds the most recently constructed instance; the constructor overwrites it, so
@@ -291,8 +291,7 @@ namespace LorvaNia.ViewModels
                 string[] parts = line.Split(',');
                 if (parts.Length == 4)
                 {
-                     var sname = parts[0];
-                     OpcServerList.Add(sname);
+                     OpcServerList.Add(parts[0]);
                 }
             }
             file.Close();
@@ -496,12 +495,12 @@ namespace LorvaNia.ViewModels
                     // The index is looked up again after the modal dialog and the removal is
                     // skipped if the item is gone. After removal, the item that moved into that
                     // slot is selected, or nothing if the last item was removed.
-                    var ondex = ViewModelList.IndexOf(SelectedCfgItem);
-                    if (ondex != -1)
+                    var removeIndex = ViewModelList.IndexOf(SelectedCfgItem);
+                    if (removeIndex != -1)
                     {
-                        ViewModelList.RemoveAt(ondex);
+                        ViewModelList.RemoveAt(removeIndex);
                         ResetCount();
-                        SelectedCfgItem = ondex < ViewModelList.Count ? ViewModelList[ondex] : null;
+                        SelectedCfgItem = removeIndex < ViewModelList.Count ? ViewModelList[removeIndex] : null;
                         PostMediatorMessage(SavePlcConfigMessageToken, null);
                     }
                 }
